@@ -3,7 +3,7 @@ using Xunit;
 using static TableMethods.TableMethods;
 using static TableMethods.WaterTable.WaterIndex;
 
-namespace TableMethods.Tests
+namespace WinFormsApp1.Tests
 {
     /// <summary>
     /// One test a state, built as the main window builds UserInputs, checked against IAPWS-IF97.
