@@ -366,8 +366,10 @@ namespace TableMethods
                 for (int i = 1; i < Table.GetLength(0); i++)
                 {
                     // Once upp, the lower table pressure, has been found, this interpolates Value2
-                    // within that pressure block into up and ends the search.
-                    if (userInputs.Value2 <= Table[i, WaterTable.WaterIndex.SHVIndex[missingVariable]] && upp == Table[i, WaterTable.WaterIndex.SHVIndex["p"]])
+                    // within that pressure block into up and ends the search. Past the block's last
+                    // row, as for compressed-liquid temperatures above its Tsat, it extrapolates from
+                    // the last two rows.
+                    if (upp == Table[i, WaterTable.WaterIndex.SHVIndex["p"]] && (userInputs.Value2 <= Table[i, WaterTable.WaterIndex.SHVIndex[missingVariable]] || Table[i + 1, WaterTable.WaterIndex.SHVIndex["p"]] != upp))
                     {
                         foreach (var item in WaterTable.WaterIndex.SHVIndex)
                         {
@@ -406,7 +408,7 @@ namespace TableMethods
 
                     // Interpolates Value2 inside the upper-pressure block into ufx. Resetting i
                     // restarts the scan, and the loop increment makes it restart at row 1, so the
-                    // lower block can still be found in a later pass.
+                    // lower block is found in the next pass.
                     if (userInputs.Value2 <= Table[i, WaterTable.WaterIndex.SHVIndex[missingVariable]] && uppx == Table[i, WaterTable.WaterIndex.SHVIndex["p"]])
                     {
                         foreach (var item in WaterTable.WaterIndex.SHVIndex)

@@ -73,6 +73,11 @@ namespace WinFormsApp1.Tests
             double[] output = new CompressedLiquid(new UserInputs("Compressed Liquid", "OUTPUT=f(Sat.p, T)", 10, 100)).OutputProperties;
             Assert.Equal(0.0010385, output[CLIndex["v"]], 0.0000001);
             Assert.Equal(426.5, output[CLIndex["h"]], 0.1);
+            // Above Tsat of the 5 MPa block, which is extrapolated; this once hung.
+            Task<double[]> above = Task.Run(() => new CompressedLiquid(new UserInputs("Compressed Liquid", "OUTPUT=f(Sat.p, T)", 7, 270)).OutputProperties);
+            Assert.True(above.Wait(10000));
+            Assert.Equal(0.0012993, above.Result[CLIndex["v"]], 0.000001);
+            Assert.Equal(1184.6, above.Result[CLIndex["h"]], 0.5);
         }
     }
 }
