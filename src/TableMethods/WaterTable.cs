@@ -526,13 +526,15 @@ namespace TableMethods
                     if (flag == true)
                     {
                         double[,] organizedArray = new double[size, 2];
-                        // Sorts sxk in place. Rows left unused stay (0,0) and sort to the front.
+                        // Sorts sxk in place. Rows left unused get the largest distance and sort to
+                        // the end.
+                        for (int i = rowk; i < size; i++) sxk[i, 0] = double.MaxValue;
                         organizedArray = BoubleSort(sxk);
                         for (int i = 0; i < organizedArray.GetLength(0); i++)
                         {
-                            // Skips zero distances, which also skips an exact entropy match. Index
-                            // 0 is used if every distance is zero.
-                            if (organizedArray[i, 0] != 0)
+                            // Skips the unused rows, so the nearest candidate is taken, an exact
+                            // entropy match included.
+                            if (organizedArray[i, 0] != double.MaxValue)
                             {
                                 LUSindex = organizedArray[i, 1];
                                 break;

@@ -65,6 +65,8 @@ namespace WinFormsApp1.Tests
             Assert.Equal(300, output[SHVIndex["T"]]);
             Assert.Equal(1.4, output[SHVIndex["p"]]);
             Assert.Equal(6.95534, output[SHVIndex["s"]]);
+            output = new SuperHeatedVapor(new UserInputs("SuperHeated Vapor", "OUTPUT=f(T, s)", 300, 7.12471)).OutputProperties;
+            Assert.Equal(1, output[SHVIndex["p"]]); // the exact match
         }
 
         [Fact]
