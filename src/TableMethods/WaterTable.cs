@@ -199,10 +199,9 @@ namespace TableMethods
                 {
                     firstX = WaterTable.SWTable[i, Lincol];
                     secondX = WaterTable.SWTable[i + 1, Lincol];
-                    // The bracket is open at the bottom, so an input equal to the first row's
-                    // value matches no pair and the outputs stay 0. There is no break, so a later
-                    // bracket that also matches overwrites earlier results.
-                    if (userInputs.Value1 > firstX && secondX >= userInputs.Value1)
+                    // The bracket is closed at both ends. There is no break, so a later bracket
+                    // that also matches overwrites earlier results.
+                    if (userInputs.Value1 >= firstX && secondX >= userInputs.Value1)
                     {
                         foreach (var WaterName in WaterTableIndex)
                         {
