@@ -403,6 +403,9 @@ namespace TableMethods
                             uppx = 0.02;
                         }
                         else uppx = Table[i, WaterTable.WaterIndex.SHVIndex["p"]];
+                        // Value1 equal to the first block's pressure, as 5 MPa for compressed
+                        // liquid: the next block is the upper one, and the result is the first block's.
+                        for (int k = i; uppx == upp && upp == userInputs.Value1; k++) uppx = Table[k, WaterTable.WaterIndex.SHVIndex["p"]];
                     }
 
                     // Interpolates Value2 inside the upper-pressure block into ufx. Resetting i

@@ -80,6 +80,9 @@ namespace WinFormsApp1.Tests
             Assert.True(above.Wait(10000));
             Assert.Equal(0.0012993, above.Result[CLIndex["v"]], 0.000001);
             Assert.Equal(1184.6, above.Result[CLIndex["h"]], 0.5);
+            // At the first block's own pressure; this once gave NaN.
+            output = new CompressedLiquid(new UserInputs("Compressed Liquid", "OUTPUT=f(Sat.p, T)", 5, 80)).OutputProperties;
+            Assert.Equal(338.9, output[CLIndex["h"]], 0.1);
         }
     }
 }
