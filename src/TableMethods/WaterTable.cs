@@ -94,8 +94,7 @@ namespace TableMethods
             // Linear interpolation through (Xmin, Ymin) and (Xmax, Ymax). Example: Y 10..20 over X
             // 0..4 at Xk = 1 gives 12.5. Equal Xmax and Xmin divide by zero and give infinity or
             // NaN.
-            double yk = (Ymax - Ymin) / (Xmax - Xmin) * (Xk - Xmin) + Ymin;
-            return yk;
+            return (Ymax - Ymin) / (Xmax - Xmin) * (Xk - Xmin) + Ymin;
         }
 
         /// <summary>
@@ -104,7 +103,7 @@ namespace TableMethods
         /// </summary>
         /// <param name="vect">Recebe um array de 2 colunas.</param>
         /// <returns></returns>
-        public static double[,] BoubleSort(double[,] vect)
+        public static double[,] BubbleSort(double[,] vect)
         {
             double aux = 0;
             // Compares every pair in both directions and swaps when row i is smaller than row j.
@@ -249,10 +248,10 @@ namespace TableMethods
                 for (int i = 0; i < WaterTable.SWTable.GetLength(0) - 1; i++)
                 {
                     double firstX = WaterTable.SWTable[i, Lincol];
-                    double secondtX = WaterTable.SWTable[i + 1, Lincol];
+                    double secondX = WaterTable.SWTable[i + 1, Lincol];
                     // Half-open bracket [first, second). An input equal to the last table value
                     // matches nothing, and all outputs stay 0.
-                    if (firstX <= userInputs.Value1 && userInputs.Value1 < secondtX)
+                    if (firstX <= userInputs.Value1 && userInputs.Value1 < secondX)
                     {
                         //Calculo do X, usando a tabela da saturação. Caclula para os dois lados, left and right.
                         foreach (var item in WaterTable.WaterIndex.SLIndex)
@@ -290,9 +289,8 @@ namespace TableMethods
                                     firstLiquidX = Interpola(WaterTable.SWTable[i + 1, WaterLiquidName.Value], WaterTable.SWTable[i, WaterLiquidName.Value], WaterTable.SWTable[i + 1, Lincol], WaterTable.SWTable[i, Lincol], userInputs.Value1);
                                     firstVaporX = Interpola(WaterTable.SWTable[i + 1, WaterVaporName.Value], WaterTable.SWTable[i, WaterVaporName.Value], WaterTable.SWTable[i + 1, Lincol], WaterTable.SWTable[i, Lincol], userInputs.Value1);
 
-                                    double Propertie = firstLiquidX + (x) * (firstVaporX - firstLiquidX);
-                                    double Propertie_rounded = Math.Round(Propertie, 4);
-                                    OutputProperties[outputCol] = Propertie_rounded;
+                                    double Property = firstLiquidX + (x) * (firstVaporX - firstLiquidX);
+                                    OutputProperties[outputCol] = Math.Round(Property, 4);
                                     outputCol++;
                                 }
                             }
@@ -531,7 +529,7 @@ namespace TableMethods
                         // Sorts sxk in place. Rows left unused get the largest distance and sort to
                         // the end.
                         for (int i = rowk; i < size; i++) sxk[i, 0] = double.MaxValue;
-                        organizedArray = BoubleSort(sxk);
+                        organizedArray = BubbleSort(sxk);
                         for (int i = 0; i < organizedArray.GetLength(0); i++)
                         {
                             // Skips the unused rows, so the nearest candidate is taken, an exact
@@ -553,4 +551,4 @@ namespace TableMethods
             } // OutputSHVTs
         } // SuperHeatedVapor
     } // TableMethods
-} // TablesMethods
+} // TableMethods
