@@ -353,20 +353,19 @@ namespace TableMethods
                         break;
                 }
 
-                double[] ufx = new double[8];
-                double[] up = new double[8];
-                double uppx = 0;
-                double upp = 0;
+                double[] upperOutputs = new double[8];
+                double[] lowerOutputs = new double[8];
+                double upperPressure = 0;
+                double lowerPressure = 0;
                 int par = 0, par2 = 0;
                 // Row 0 is skipped so that row i-1 always exists for interpolation between
                 // neighbouring rows.
                 for (int i = 1; i < Table.GetLength(0); i++)
                 {
-                    // Once upp, the lower table pressure, has been found, this interpolates Value2
-                    // within that pressure block into up and ends the search. Past the block's last
-                    // row, as for compressed-liquid temperatures above its Tsat, it extrapolates from
-                    // the last two rows.
-                    if (upp == Table[i, WaterTable.WaterIndex.SHVIndex["p"]] && (userInputs.Value2 <= Table[i, WaterTable.WaterIndex.SHVIndex[missingVariable]] || Table[i + 1, WaterTable.WaterIndex.SHVIndex["p"]] != upp))
+                    // Once lowerPressure has been found, this interpolates Value2 within that pressure
+                    // block into lowerOutputs and ends the search. Past the block's last row, as for
+                    // compressed-liquid temperatures above its Tsat, it extrapolates from the last two rows.
+                    if (lowerPressure == Table[i, WaterTable.WaterIndex.SHVIndex["p"]] && (userInputs.Value2 <= Table[i, WaterTable.WaterIndex.SHVIndex[missingVariable]] || Table[i + 1, WaterTable.WaterIndex.SHVIndex["p"]] != lowerPressure))
                     {
                         foreach (var item in WaterTable.WaterIndex.SHVIndex)
                         {
@@ -381,7 +380,7 @@ namespace TableMethods
                             double xk = userInputs.Value2;
                             double Output = numer / denom * (xk - dk) + dx;
 
-                            up[par2] = Output;
+                            lowerOutputs[par2] = Output;
                             par2++;
                         }
                         par2 = 0;
@@ -389,27 +388,26 @@ namespace TableMethods
                     }
 
                     // Finds the first row whose pressure reaches Value1. The previous row's
-                    // pressure becomes the lower bound upp, and this row's pressure becomes the
-                    // upper bound uppx.
-                    if (userInputs.Value1 <= Table[i, WaterTable.WaterIndex.SHVIndex["p"]] && upp == 0)
+                    // pressure becomes lowerPressure, and this row's pressure becomes upperPressure.
+                    if (userInputs.Value1 <= Table[i, WaterTable.WaterIndex.SHVIndex["p"]] && lowerPressure == 0)
                     {
-                        upp = Table[i - 1, WaterTable.WaterIndex.SHVIndex["p"]];
+                        lowerPressure = Table[i - 1, WaterTable.WaterIndex.SHVIndex["p"]];
                         // An exact floating-point comparison against a table value. When it
                         // matches, the upper pressure is fixed rather than read from the row.
-                        if (upp == 0.01)
+                        if (lowerPressure == 0.01)
                         {
-                            uppx = 0.02;
+                            upperPressure = 0.02;
                         }
-                        else uppx = Table[i, WaterTable.WaterIndex.SHVIndex["p"]];
+                        else upperPressure = Table[i, WaterTable.WaterIndex.SHVIndex["p"]];
                         // Value1 equal to the first block's pressure, as 5 MPa for compressed
                         // liquid: the next block is the upper one, and the result is the first block's.
-                        for (int k = i; uppx == upp && upp == userInputs.Value1; k++) uppx = Table[k, WaterTable.WaterIndex.SHVIndex["p"]];
+                        for (int k = i; upperPressure == lowerPressure && lowerPressure == userInputs.Value1; k++) upperPressure = Table[k, WaterTable.WaterIndex.SHVIndex["p"]];
                     }
 
-                    // Interpolates Value2 inside the upper-pressure block into ufx. Resetting i
-                    // restarts the scan, and the loop increment makes it restart at row 1, so the
+                    // Interpolates Value2 inside the upper-pressure block into upperOutputs. Resetting
+                    // i restarts the scan, and the loop increment makes it restart at row 1, so the
                     // lower block is found in the next pass.
-                    if (userInputs.Value2 <= Table[i, WaterTable.WaterIndex.SHVIndex[missingVariable]] && uppx == Table[i, WaterTable.WaterIndex.SHVIndex["p"]])
+                    if (userInputs.Value2 <= Table[i, WaterTable.WaterIndex.SHVIndex[missingVariable]] && upperPressure == Table[i, WaterTable.WaterIndex.SHVIndex["p"]])
                     {
                         foreach (var item in WaterTable.WaterIndex.SHVIndex)
                         {
@@ -424,7 +422,7 @@ namespace TableMethods
                             double xk = userInputs.Value2;
                             double Output = numer / denom * (xk - dk) + dx;
 
-                            ufx[par] = Output;
+                            upperOutputs[par] = Output;
                             par++;
                         }
                         i = 0;
@@ -432,9 +430,9 @@ namespace TableMethods
                     }
                 }
 
-                // Final interpolation in pressure between the lower (up) and upper (ufx) results.
-                // If uppx equals upp, this divides by zero.
-                for (int j = 0; j < 7; j++) OutputProperties[j] = (ufx[j] - up[j]) / (uppx - upp) * (userInputs.Value1 - upp) + up[j];
+                // Final interpolation in pressure between lowerOutputs and upperOutputs.
+                // If upperPressure equals lowerPressure, this divides by zero.
+                for (int j = 0; j < 7; j++) OutputProperties[j] = (upperOutputs[j] - lowerOutputs[j]) / (upperPressure - lowerPressure) * (userInputs.Value1 - lowerPressure) + lowerOutputs[j];
             } // OutputSHVpx
 
             /// <summary>
