@@ -472,8 +472,7 @@ namespace TableMethods
                                 double dpsk = Table[i - 1, WaterTable.WaterIndex.SHVIndex["T"]];
                                 double denomsk = upsk - dpsk;
 
-                                double p = userInputs.Value1;
-                                double SOutput = numers / denomsk * (p - dpsk) + dps;
+                                double SOutput = numers / denomsk * (userInputs.Value1 - dpsk) + dps;
 
                                 sp[row, col] = SOutput;
                                 col++;
@@ -496,8 +495,7 @@ namespace TableMethods
                                 double dpsk = Table[i - 1, WaterTable.WaterIndex.SHVIndex["T"]];
                                 double denomsk = upsk - dpsk;
 
-                                double p = userInputs.Value1;
-                                double SOutput = numers / denomsk * (p - dpsk) + dps;
+                                double SOutput = numers / denomsk * (userInputs.Value1 - dpsk) + dps;
 
                                 sp[row, col] = SOutput;
                                 col++;
@@ -520,26 +518,25 @@ namespace TableMethods
                             flag = true;
                         }
                     }
-                    double LUSindex = 0;
+                    double nearestRow = 0;
                     if (flag == true)
                     {
-                        double[,] organizedArray = new double[size, 2];
                         // Sorts sxk in place. Rows left unused get the largest distance and sort to
                         // the end.
                         for (int i = rowk; i < size; i++) sxk[i, 0] = double.MaxValue;
-                        organizedArray = BubbleSort(sxk);
+                        double[,] organizedArray = BubbleSort(sxk);
                         for (int i = 0; i < organizedArray.GetLength(0); i++)
                         {
                             // Skips the unused rows, so the nearest candidate is taken, an exact
                             // entropy match included.
                             if (organizedArray[i, 0] != double.MaxValue)
                             {
-                                LUSindex = organizedArray[i, 1];
+                                nearestRow = organizedArray[i, 1];
                                 break;
                             }
                         }
 
-                        int index = Convert.ToInt32(LUSindex);
+                        int index = Convert.ToInt32(nearestRow);
                         for (int j = 0; j < 7; j++)
                         {
                             OutputProperties[j] = sp[index, j];
