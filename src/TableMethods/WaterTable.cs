@@ -133,7 +133,7 @@ namespace TableMethods
         public class CompressedLiquid : TableMethods.SuperHeatedVapor
         {
             /// <summary>
-            /// Only declared here; no shown code assigns it.
+            /// Only declared here; no code assigns it.
             /// </summary>
             public double SaturatedTemperature;
             /// <summary>
