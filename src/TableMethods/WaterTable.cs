@@ -518,25 +518,14 @@ namespace TableMethods
                             flag = true;
                         }
                     }
-                    double nearestRow = 0;
                     if (flag == true)
                     {
                         // Sorts sxk in place. Rows left unused get the largest distance and sort to
-                        // the end.
+                        // the end, so the nearest candidate, an exact entropy match included, is first.
                         for (int i = rowk; i < size; i++) sxk[i, 0] = double.MaxValue;
                         double[,] organizedArray = BubbleSort(sxk);
-                        for (int i = 0; i < organizedArray.GetLength(0); i++)
-                        {
-                            // Skips the unused rows, so the nearest candidate is taken, an exact
-                            // entropy match included.
-                            if (organizedArray[i, 0] != double.MaxValue)
-                            {
-                                nearestRow = organizedArray[i, 1];
-                                break;
-                            }
-                        }
 
-                        int index = Convert.ToInt32(nearestRow);
+                        int index = Convert.ToInt32(organizedArray[0, 1]);
                         for (int j = 0; j < 7; j++)
                         {
                             OutputProperties[j] = sp[index, j];
